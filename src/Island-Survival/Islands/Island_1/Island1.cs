@@ -1,0 +1,43 @@
+using UnityEngine;
+using System.Collections;
+
+public class Island1 : MonoBehaviour {
+	bool yes;
+	public bool question1;
+	public bool make1;
+	public GUIStyle myStyle;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnTriggerEnter () {
+		yes = true;
+	}
+	void OnGUI () {
+		if (question1 == true && yes == true) {
+			GUI.Box (new Rect (Screen.width / 2 - 300, Screen.height / 2 + 200, 600, 30), "Go to a tree and press X!!");
+			StartCoroutine (t ());
+		}
+		if (make1 == true && yes == true) {
+			GUI.Box (new Rect (Screen.width / 2 - 300, Screen.height / 2 + 200, 600, 30), "Go to '!' to see what u can make!!",myStyle);
+			StartCoroutine (t ());
+		}
+	}
+	IEnumerator t () {
+		if (question1 == true) {
+			yield return new WaitForSeconds(5);
+			yes = false;
+			Destroy (gameObject);
+		}
+		if (make1 == true) {
+			yield return new WaitForSeconds(2);
+			yes = false;
+			Destroy (gameObject);
+		}
+	}
+}
