@@ -34,6 +34,14 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void FelledTreeGivesNoMoreWood () {
+		var frames = Play ("Island 1", "goto Tree1", "X", "X");
+		Assert.Contains ("[Press X!!]", frames[1]);
+		Assert.EndsWith ("shown: Tree2, Tree3\n", frames[2]);
+		Assert.Equal (1, PlayerInventory.wood);
+	}
+
+	[Fact]
 	public void HintsShowForTheirTime () {
 		var frames = Play ("Island 1", "goto Tree hint", "wait 4", "wait 1", "goto Make hint", "wait 1.5", "wait 0.5");
 		Assert.Contains ("[Go to a tree and press X!!]", frames[2]);
@@ -54,6 +62,15 @@ public class GameTests {
 		Assert.Equal (0, PlayerInventory.wood);
 		Assert.Equal (1, Time.timeScale);
 		Assert.True (MouseLook.CanLook);
+	}
+
+	[Fact]
+	public void OnlyTheBuiltBoatLeavesTheIsland () {
+		var frames = Play ("Island 1", new[] { "goto Boat", "Fire1", "" }.Concat (Fell (3, "goto !", "Create", "Exit", "goto Boat", "Fire1", "")).ToArray ());
+		Assert.DoesNotContain ("[Left Click", frames[1]);
+		Assert.Contains ("Player at", frames[3]);
+		Assert.Contains ("[Left Click to get off this island!!]", frames[13]);
+		Assert.Contains ("Going to the main menu in 5 seconds.", frames[15]);
 	}
 
 	[Fact]

@@ -25,7 +25,7 @@ public class BoatOnIsland1 : MonoBehaviour {
 
 		if (dist <= 2) {
 			show = true;
-			if (Input.GetButtonDown ("Fire1")) {
+			if (Input.GetButtonDown ("Fire1") && GetComponent<Renderer>().enabled) {
 				Application.LoadLevel("Demo");
 			}
 		}

@@ -19,7 +19,7 @@ public class treeScript : MonoBehaviour {
 		}
 		if (dist <= 2) {
 			show = true;
-			if (Input.GetKeyDown (KeyCode.X)) {
+			if (Input.GetKeyDown (KeyCode.X) && GetComponent<Renderer>().enabled) {
 				GetComponent<Renderer>().enabled = false;
 				PlayerInventory.wood += 1;
 			}
