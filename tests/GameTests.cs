@@ -90,6 +90,18 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void PauseMenuHelpsResumesAndQuits () {
+		var frames = Play ("Island 1", "Escape", "Help/Options", "", "Back", "");
+		Assert.Contains ("[PausedGU]\n<Resume Game>\n<Help/Options>\n<Quit>", frames[1]);
+		Assert.StartsWith ("[Paused]\n<Back>\nPlayer", frames[3]);
+		Assert.StartsWith ("[PausedGU]", frames[5]);
+		Assert.Equal (0, Time.timeScale);
+		Assert.StartsWith ("Player", Play ("Island 1", "Escape", "Resume Game", "")[3]);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Contains ("[Island Survival]", Play ("Island 1", "Escape", "Quit", "")[3]);
+	}
+
+	[Fact]
 	public void MouseTurnsThePlayerButNotAtAMakePanel () {
 		var frames = Play ("Island 1", "mouse 10", "mouse -4", "goto !", "mouse 10");
 		Assert.Contains ("turned 10", frames[1]);

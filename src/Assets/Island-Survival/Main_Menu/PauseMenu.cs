@@ -18,12 +18,14 @@ public class PauseMenu : MonoBehaviour {
 		}
 	}
 	void OnGUI () {
-		if (paused) {
+		if (paused && !HelpAOptions) {
 			GUILayout.BeginArea (new Rect (Screen.width / 2 - 100, Screen.height / 2 - 100, 200, 100));
 			GUILayout.Box ("PausedGU");
 			if (GUILayout.Button ("Resume Game")) {
+				paused = false;
 			}
 			if (GUILayout.Button ("Help/Options")) {
+				HelpAOptions = true;
 			}
 			if (GUILayout.Button ("Quit")) {
 				Application.LoadLevel("Main Menu");
