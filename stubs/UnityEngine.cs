@@ -68,7 +68,7 @@ namespace UnityEngine {
 		public static void Quit () { Engine.quit = true; }
 	}
 	public static class GUI {
-		public static void Box (Rect position, string text, GUIStyle style = null) { Console.WriteLine ("[" + text + "]"); }
+		public static void Box (Rect position, string text, GUIStyle style = null) { GUILayout.Box (text); }
 	}
 	public static class GUILayout {
 		public static void BeginArea (Rect area) { }
