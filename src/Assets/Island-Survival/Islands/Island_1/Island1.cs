@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class Island1 : MonoBehaviour {
-	bool yes;
+	bool show;
 	public bool question1;
 	public bool make1;
 	public GUIStyle myStyle;
@@ -16,27 +16,27 @@ public class Island1 : MonoBehaviour {
 	
 	}
 	void OnTriggerEnter () {
-		yes = true;
+		show = true;
 	}
 	void OnGUI () {
-		if (question1 == true && yes == true) {
+		if (question1 == true && show == true) {
 			GUI.Box (new Rect (Screen.width / 2 - 300, Screen.height / 2 + 200, 600, 30), "Go to a tree and press X!!");
-			StartCoroutine (t ());
+			StartCoroutine (Hide ());
 		}
-		if (make1 == true && yes == true) {
+		if (make1 == true && show == true) {
 			GUI.Box (new Rect (Screen.width / 2 - 300, Screen.height / 2 + 200, 600, 30), "Go to '!' to see what u can make!!",myStyle);
-			StartCoroutine (t ());
+			StartCoroutine (Hide ());
 		}
 	}
-	IEnumerator t () {
+	IEnumerator Hide () {
 		if (question1 == true) {
 			yield return new WaitForSeconds(5);
-			yes = false;
+			show = false;
 			Destroy (gameObject);
 		}
 		if (make1 == true) {
 			yield return new WaitForSeconds(2);
-			yes = false;
+			show = false;
 			Destroy (gameObject);
 		}
 	}
