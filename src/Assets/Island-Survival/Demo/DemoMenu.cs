@@ -9,19 +9,19 @@ public class DemoMenu : MonoBehaviour {
 	void Start () {
 		txt = gameObject.GetComponent<Text>();
 		txt.text = "Going to the main menu in 5 seconds.";
-		StartCoroutine (t ());
+		StartCoroutine (CountDown ());
 	}
 	
-	void here () {
+	void LeaveOrCountDown () {
 		if (x == 0) {
 			Application.LoadLevel("Main Menu");
 		} else
-			StartCoroutine (t ());
+			StartCoroutine (CountDown ());
 	}
-	IEnumerator t () {
+	IEnumerator CountDown () {
 		yield return new WaitForSeconds(1);
 		x -= 1;
 		txt.text = "Going to the main menu in " + x + " seconds.";
-		here();
+		LeaveOrCountDown();
 	}
 }
