@@ -23,8 +23,8 @@ public class Program {
 			},
 			["Island 2"] = () => {
 				Island (5);
-				var brige = new GameObject ("Brige", new Vector3 (0, 0, -10), new Renderer { enabled = false }, new Collider ());
-				new GameObject ("!", new Vector3 (0, 0, -5), new Collider (), new Island2Make { Brige = brige });
+				var bridge = new GameObject ("Brige", new Vector3 (0, 0, -10), new Renderer { enabled = false }, new Collider ());
+				new GameObject ("!", new Vector3 (0, 0, -5), new Collider (), new Island2Make { Brige = bridge });
 			},
 			["Demo"] = () => new GameObject ("Text", Vector3.Zero, new Text (), new DemoMenu ()),
 		};
