@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// The jobs of the game, played through Program.Main as a player types them
+// The game, played through Program.Main from the lines a player types
 public class GameTests {
 	public GameTests () {
 		PlayerInventory.wood = 0;
